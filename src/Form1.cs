@@ -148,6 +148,7 @@ namespace BraneVex
             TextBox1_left.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             TextBox1_left.Size = new Size(64, 24);
             TextBox1_left.TabIndex = 22;
+            TextBox1_left.DataBindings.Add(new Binding("EditValue", MySettingsProperty.Settings, "left", true, DataSourceUpdateMode.OnPropertyChanged));
             TextBox_Right.EditValue = 0m;
             TextBox_Right.Location = new Point(457, 13);
             TextBox_Right.Margin = new Padding(3, 4, 3, 4);
@@ -160,6 +161,7 @@ namespace BraneVex
             TextBox_Right.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             TextBox_Right.Size = new Size(64, 24);
             TextBox_Right.TabIndex = 23;
+            TextBox_Right.DataBindings.Add(new Binding("EditValue", MySettingsProperty.Settings, "Right", true, DataSourceUpdateMode.OnPropertyChanged));
             TextBox_Top.EditValue = 0m;
             TextBox_Top.Location = new Point(71, 13);
             TextBox_Top.Margin = new Padding(3, 4, 3, 4);
@@ -172,6 +174,7 @@ namespace BraneVex
             TextBox_Top.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             TextBox_Top.Size = new Size(64, 24);
             TextBox_Top.TabIndex = 24;
+            TextBox_Top.DataBindings.Add(new Binding("EditValue", MySettingsProperty.Settings, "Top", true, DataSourceUpdateMode.OnPropertyChanged));
             TextBox_Buttom.EditValue = 0m;
             TextBox_Buttom.Location = new Point(198, 12);
             TextBox_Buttom.Margin = new Padding(3, 4, 3, 4);
@@ -184,6 +187,7 @@ namespace BraneVex
             TextBox_Buttom.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             TextBox_Buttom.Size = new Size(64, 24);
             TextBox_Buttom.TabIndex = 25;
+            TextBox_Buttom.DataBindings.Add(new Binding("EditValue", MySettingsProperty.Settings, "buttom", true, DataSourceUpdateMode.OnPropertyChanged));
             LabelControl1.Appearance.ForeColor = Color.Gray;
             LabelControl1.Appearance.Options.UseForeColor = true;
             LabelControl1.Location = new Point(13, 426);
@@ -765,6 +769,51 @@ namespace BraneVex
 
             // Total to count down: one per list item, whatever its previous state.
             _remaining = ListView1.Items.Count;
+        }
+
+        /// <summary>
+        /// Runs on a pool thread for one item of { full path, list index, previous state code }:
+        /// cuts the margins kept in My.Settings off the image and saves it in its own format under
+        /// its own name in the save folder, or over the source when the option box is checked.
+        /// Reports 0 as it starts, then 1 when done or 2 with the error, to UpdateItemState on the
+        /// window's thread. An item already done is reported done again without a second cut.
+        /// </summary>
+        private void CropImage(string[] state)
+        {
+            string path = state[0];
+            int index = Conversions.ToInteger(state[1]);
+            Message report = UpdateItemState;
+            Invoke(report, 0, index, "");
+            if (state[2] == Conversions.ToString(1))
+            {
+                Invoke(report, 1, index, "");
+                return;
+            }
+
+            try
+            {
+                int top = Conversions.ToInteger(MySettingsProperty.Settings.Top);
+                int bottom = Conversions.ToInteger(MySettingsProperty.Settings.buttom);
+                int left = Conversions.ToInteger(MySettingsProperty.Settings.left);
+                int right = Conversions.ToInteger(MySettingsProperty.Settings.Right);
+                // Read from memory so that the source file is free to be replaced.
+                using (var source = Image.FromStream(new MemoryStream(File.ReadAllBytes(path))))
+                using (var cut = new Bitmap(source.Width - left - right, source.Height - top - bottom))
+                {
+                    using (var graphics = Graphics.FromImage(cut))
+                    {
+                        graphics.DrawImage(source, new Rectangle(0, 0, cut.Width, cut.Height), new Rectangle(left, top, cut.Width, cut.Height), GraphicsUnit.Pixel);
+                    }
+
+                    cut.Save(_checkOption ? path : Path.Combine(_saveFolder, Path.GetFileName(path)), source.RawFormat);
+                }
+
+                Invoke(report, 1, index, "");
+            }
+            catch (Exception ex)
+            {
+                Invoke(report, 2, index, ex.Message);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

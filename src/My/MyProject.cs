@@ -89,6 +89,32 @@ namespace BraneVex.My
             }
 
             [DebuggerHidden]
+            private static T Create__Instance__<T>(T Instance) where T : System.Windows.Forms.Form, new()
+            {
+                if (Instance != null && !Instance.IsDisposed)
+                {
+                    return Instance;
+                }
+                if (formsBeingCreated == null)
+                {
+                    formsBeingCreated = new Hashtable();
+                }
+                else if (formsBeingCreated.ContainsKey(typeof(T)))
+                {
+                    throw new InvalidOperationException("The form " + typeof(T).Name + " refers to itself while it is being created.");
+                }
+                formsBeingCreated.Add(typeof(T), null);
+                try
+                {
+                    return new T();
+                }
+                finally
+                {
+                    formsBeingCreated.Remove(typeof(T));
+                }
+            }
+
+            [DebuggerHidden]
             private void Dispose__Instance__<T>(ref T instance) where T : System.Windows.Forms.Form
             {
                 instance.Dispose();
