@@ -17,13 +17,20 @@ using Xunit;
 /// <summary>Drives the program's windows and dialogs, and runs the product server stand-in for the tests.</summary>
 internal static class Ui
 {
-    private static HttpListener _server = ProductServer.Program.Start(Port, "1.0.0");
+    private static HttpListener _server;
 
     private static int Port => new Uri(ConfigurationManager.AppSettings["ProductServer"]).Port;
+
+    /// <summary>Starts the product server stand-in once, before a test talks to it.</summary>
+    public static void Serve()
+    {
+        _server = _server ?? ProductServer.Program.Start(Port, "1.0.0");
+    }
 
     /// <summary>Serves again with another newest version, or stops serving when it is null.</summary>
     public static void RestartServer(string newestVersion)
     {
+        Serve();
         _server.Close();
         _server = newestVersion == null ? _server : ProductServer.Program.Start(Port, newestVersion);
     }
@@ -109,6 +116,7 @@ internal static class Ui
     /// <summary>A fresh main window, shown and loaded.</summary>
     public static Form1 OpenMainWindow()
     {
+        Serve();
         MyProject.Forms.Form1 = null;
         Form1 form = MyProject.Forms.Form1;
         form.Show();

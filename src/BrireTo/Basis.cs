@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
+using System.Xml;
 using System.Xml.Serialization;
 
 namespace BrireTo
@@ -47,7 +48,8 @@ namespace BrireTo
 			}
 			try
 			{
-				using (var reader = new StringReader(answer))
+				// The client's system info holds control characters, which the XML escapes.
+				using (XmlReader reader = XmlReader.Create(new StringReader(answer), new XmlReaderSettings { CheckCharacters = false }))
 				{
 					return (DataInfo)Serializer.Deserialize(reader);
 				}

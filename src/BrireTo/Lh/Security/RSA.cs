@@ -17,7 +17,7 @@ namespace BrireTo.Lh.Security
 					return rsa.VerifyData(Encoding.UTF8.GetBytes(text), "SHA1", Convert.FromBase64String(signature ?? ""));
 				}
 			}
-			catch (Exception ex) when (ex is CryptographicException || ex is FormatException || ex is System.Xml.XmlException || ex is ArgumentException)
+			catch (Exception)
 			{
 				return false;
 			}
