@@ -286,10 +286,27 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>A label that sizes itself to its text: in width by default, in height (wrapping) with AutoSizeMode Vertical.</summary>
     public class LabelControl : Label
     {
+        private LabelAutoSizeMode _autoSizeMode;
+
+        public LabelControl()
+        {
+            AutoSize = true;
+        }
+
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public LabelAutoSizeMode AutoSizeMode { get; set; }
+
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get { return _autoSizeMode; }
+            set
+            {
+                _autoSizeMode = value;
+                AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal;
+            }
+        }
 
         protected override void OnCreateControl()
         {
