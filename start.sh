@@ -8,5 +8,5 @@ dotnet build stubs/ProductServer/ProductServer.csproj
 mono stubs/ProductServer/bin/Debug/net48/ProductServer.exe 8765 "${NEWEST_VERSION:-1.0.0}" &
 server=$!
 trap 'kill $server' EXIT
-sleep 3
+until (exec 3<>/dev/tcp/127.0.0.1/8765) 2>/dev/null; do sleep 0.5; done
 xvfb-run -a mono src/bin/Debug/net48/BraneVex.exe

@@ -54,7 +54,16 @@ namespace ProductServer
                 {
                     return;
                 }
-                string answer = context.Request.Url.AbsolutePath == "/version" ? newestVersion : Answer(context.Request);
+                string answer = "";
+                try
+                {
+                    answer = context.Request.Url.AbsolutePath == "/version" ? newestVersion : Answer(context.Request);
+                }
+                catch (Exception ex)
+                {
+                    // A request that isn't the client's gets an empty answer, which the client takes as none.
+                    Console.WriteLine(ex.Message);
+                }
                 byte[] body = Encoding.UTF8.GetBytes(answer);
                 context.Response.OutputStream.Write(body, 0, body.Length);
                 context.Response.Close();
@@ -77,7 +86,7 @@ namespace ProductServer
             var answer = new DataInfo { Operation = request.Operation, IsSucceed = false, ErrorInfo = "Refused by the product server stand-in." };
             if (request.Operation == OperationType_.AddProductCount)
             {
-                Uses.AddOrUpdate(request.ApplicationToke ?? "", 1, (token, count) => count + 1);
+                Console.WriteLine("uses: " + Uses.AddOrUpdate(request.ApplicationToke ?? "", 1, (token, count) => count + 1));
                 answer.IsSucceed = true;
                 answer.ErrorInfo = null;
             }
