@@ -362,7 +362,14 @@ namespace DevExpress.XtraEditors
         protected override void OnLinkClicked(LinkLabelLinkClickedEventArgs e)
         {
             base.OnLinkClicked(e);
-            Process.Start(Text);
+            try
+            {
+                Process.Start(Text);
+            }
+            catch (Exception)
+            {
+                // Dropped like Form1's own web buttons do: the windows stay up when nothing can open the address.
+            }
         }
     }
 

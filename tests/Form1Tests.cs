@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BraneVex;
 using BraneVex.My;
@@ -226,6 +227,9 @@ public class Form1Tests
                 shown = (about)dialog;
                 Assert.Equal(Module1.Mtitle, shown.LabelControl1.Text);
                 Assert.Equal("https://imagetools.example", shown.HyperLinkEdit2.EditValue);
+                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(shown.HyperLinkEdit2, new object[] { new LinkLabelLinkClickedEventArgs(shown.HyperLinkEdit2.Links[0]) });
+                Assert.True(shown.Visible);
                 dialog.Close();
             });
             Assert.NotNull(shown);
