@@ -752,10 +752,23 @@ namespace BraneVex
             Button3.Enabled = false;
             CheckEdit1.Enabled = false;
             Application.DoEvents();
-            // CreateDirectory throws on an empty or malformed path, and nothing here catches it.
-            if (!Directory.Exists(TextBox1_Save.Text))
+            // CreateDirectory throws on an empty or malformed path; then nothing is queued, so the
+            // controls are enabled again and the error is shown.
+            try
             {
-                Directory.CreateDirectory(TextBox1_Save.Text);
+                if (!Directory.Exists(TextBox1_Save.Text))
+                {
+                    Directory.CreateDirectory(TextBox1_Save.Text);
+                }
+            }
+            catch (Exception ex)
+            {
+                Button1.Enabled = true;
+                SimpleButton2.Enabled = true;
+                Button3.Enabled = true;
+                CheckEdit1.Enabled = true;
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly, Module1.Mtitle2);
+                return;
             }
 
             int index = 0;
@@ -834,9 +847,9 @@ namespace BraneVex
                 element.Text = element.Text + Str(1930) + ((string[])e.DataItem)[3];
             }
 
-            // Every item gets the same red back colour; the template colours set in the designer
-            // apply to the element text.
-            e.TemplatedItem.AppearanceItem.Normal.BackColor = Color.Red;
+            // Every item gets the same dark back colour, on which the template colours set in the
+            // designer for the element text (white, green, red, blue) stay readable.
+            e.TemplatedItem.AppearanceItem.Normal.BackColor = Color.FromArgb(38, 38, 42);
             // The tag keeps the item's own array object, not a copy of its values.
             e.TemplatedItem.Tag = RuntimeHelpers.GetObjectValue(e.DataItem);
             var tipArgs = new SuperToolTipSetupArgs();

@@ -142,6 +142,9 @@ public class Form1Tests
         {
             SetMargins(form);
             Ui.AddFolder(form, folder);
+            form.TextBox1_Save.Text = "";
+            Assert.Equal(new[] { Module1.Mtitle2 }, Ui.WithDialogs(form.Button1.PerformClick, dialog => Ui.Click(dialog, "OK")));
+            Assert.True(form.Button1.Enabled && form.SimpleButton2.Enabled && form.Button3.Enabled && form.CheckEdit1.Enabled);
             form.TextBox1_Save.Text = saveFolder;
             var titles = new List<string>();
             form.TextChanged += (sender, e) => titles.Add(form.Text);
@@ -166,7 +169,9 @@ public class Form1Tests
                 Assert.Equal(item[0] == "large", item[3] == "");
                 Assert.Equal(item[0] == "large", !log.Contains(item[1] + item[3]));
             }
-            Assert.Same(form.ListView1.Templates[2], form.ListView1.MakeItem(form.ListView1.Items.Cast<string[]>().ToList().FindIndex(item => item[0] == "small")).Template);
+            var failed = form.ListView1.MakeItem(form.ListView1.Items.Cast<string[]>().ToList().FindIndex(item => item[0] == "small"));
+            Assert.Same(form.ListView1.Templates[2], failed.Template);
+            Assert.NotEqual(failed.Elements[1].Appearance.Normal.ForeColor, failed.AppearanceItem.Normal.BackColor);
         }
         Directory.Delete(folder, true);
     }

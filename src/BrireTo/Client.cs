@@ -645,9 +645,10 @@ namespace BrireTo
 				result.ErrorInfo = "" + Strings.ChrW(3622) + Strings.ChrW(1320) + Strings.ChrW(2647) + Strings.ChrW(987) + Strings.ChrW(267) + Strings.ChrW(2174) + Strings.ChrW(2327) + Strings.ChrW(988) + Strings.ChrW(2303) + Strings.ChrW(2415) + Strings.ChrW(3304) + Strings.ChrW(1593) + Strings.ChrW(2726) + Strings.ChrW(2318) + Strings.ChrW(3219) + Strings.ChrW(4) + Strings.ChrW(2089) + Strings.ChrW(710) + Strings.ChrW(3452) + Strings.ChrW(3317) + Strings.ChrW(3540) + Strings.ChrW(2311) + Strings.ChrW(2363) + Strings.ChrW(2531) + Strings.ChrW(3380) + Strings.ChrW(1430) + Strings.ChrW(3707) + Strings.ChrW(2375) + Strings.ChrW(2352) + Strings.ChrW(335) + Strings.ChrW(1521) + Strings.ChrW(651) + Strings.ChrW(3561) + Strings.ChrW(2887) + Strings.ChrW(1164) + Strings.ChrW(2694) + Strings.ChrW(2106) + Strings.ChrW(3425) + Strings.ChrW(405) + Strings.ChrW(3677) + Strings.ChrW(392) + Strings.ChrW(2057) + Strings.ChrW(3321) + Strings.ChrW(2648) + Strings.ChrW(4000) + Strings.ChrW(2496) + Strings.ChrW(2064) + Strings.ChrW(3217) + Strings.ChrW(1018) + Strings.ChrW(2048) + Strings.ChrW(866) + Strings.ChrW(1847) + Strings.ChrW(2543) + Strings.ChrW(594) + Strings.ChrW(2898) + Strings.ChrW(2970);
 			}
 
-			if (unchecked ((Environment.TickCount - startTick)) <= 1200)
+			int elapsed = unchecked (Environment.TickCount - startTick);
+			if (elapsed <= 1200)
 			{
-				System.Threading.Thread.Sleep(1200);
+				System.Threading.Thread.Sleep(1200 - elapsed);
 			}
 
 			if (!(_sharedWpfWindow == null))
