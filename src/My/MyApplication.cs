@@ -28,16 +28,16 @@ namespace BraneVex.My
         {
             AppDomain.CurrentDomain.SetData("APP_NO_LOCAL", "");
             AppDomain.CurrentDomain.SetData("SHADOW_PATH", "");
-            System.Reflection.MethodInfo modInfo = typeof(AppDomainSetup).GetMethod("UpdateContextPropertyPrivateAppDomain", BindingFlags.Static | BindingFlags.NonPublic);
-            System.Reflection.MethodInfo modInfo2 = typeof(AppDomain).GetMethod("GetActivationContextData", BindingFlags.Instance | BindingFlags.NonPublic);
+            System.Reflection.MethodInfo updateContextProperty = typeof(AppDomainSetup).GetMethod("UpdateContextPropertyPrivateAppDomain", BindingFlags.Static | BindingFlags.NonPublic);
+            System.Reflection.MethodInfo getActivationContextData = typeof(AppDomain).GetMethod("GetActivationContextData", BindingFlags.Instance | BindingFlags.NonPublic);
             // Each key is written through SetData and again through the non-public method, so both
             // stores hold the same value. GetMethod returns null when a member is missing (as under
             // Mono), and the ?. calls then skip it.
-            modInfo?.Invoke(null, new object[] { modInfo2?.Invoke(AppDomain.CurrentDomain, null), "APP_NO_LOCAL", "" });
+            updateContextProperty?.Invoke(null, new object[] { getActivationContextData?.Invoke(AppDomain.CurrentDomain, null), "APP_NO_LOCAL", "" });
             // The trailing semicolon ends a one-entry directory list built from the executable's
             // folder.
             AppDomain.CurrentDomain.SetData("APP_SHADOW_COPY_DIRS", global::System.Windows.Forms.Application.StartupPath + ";");
-            modInfo?.Invoke(null, new object[] { modInfo2?.Invoke(AppDomain.CurrentDomain, null), "APP_SHADOW_COPY_DIRS", global::System.Windows.Forms.Application.StartupPath + ";" });
+            updateContextProperty?.Invoke(null, new object[] { getActivationContextData?.Invoke(AppDomain.CurrentDomain, null), "APP_SHADOW_COPY_DIRS", global::System.Windows.Forms.Application.StartupPath + ";" });
         }
     }
 }
