@@ -474,7 +474,7 @@ namespace BraneVex
                 // text }. Every add path builds exactly this four-slot shape, and every reader
                 // indexes into it.
                 var item = (string[])ListView1.Items[index];
-                item[2] = Conversions.ToString(3);
+                item[2] = "3";
                 // The array is written back through the indexer so the list sees a changed item
                 // and picks its template again.
                 ListView1.Items[index] = item;
@@ -483,7 +483,7 @@ namespace BraneVex
             else if (state == 1)
             {
                 var item = (string[])ListView1.Items[index];
-                item[2] = Conversions.ToString(1);
+                item[2] = "1";
                 ListView1.Items[index] = item;
                 ListView1.SelectedIndex = index;
                 finished = true;
@@ -494,7 +494,7 @@ namespace BraneVex
                 // terminator. The whole log text is rebuilt on every failure.
                 _errorLog = _errorLog + ((string[])ListView1.Items[index])[1] + Str(1780) + error + Str(1786);
                 var item = (string[])ListView1.Items[index];
-                item[2] = Conversions.ToString(2);
+                item[2] = "2";
                 item[3] = error;
                 ListView1.Items[index] = item;
                 ListView1.SelectedIndex = index;
@@ -596,8 +596,8 @@ namespace BraneVex
             AddFilesRecursive(dialog.SelectedPath, dialog.SelectedPath);
             Text = Module1.Mtitle2 + Str(1810) + ListView1.Items.Count.ToString();
             // Counts every item now in the list, including items from earlier adds, not just the
-            // ones added here. The string round trip gives the same number as Count.
-            _remaining = Conversions.ToInteger(ListView1.Items.Count.ToString());
+            // ones added here.
+            _remaining = ListView1.Items.Count;
             Button3.Enabled = true;
             SimpleButton2.Enabled = true;
             Button1.Enabled = true;
@@ -612,13 +612,13 @@ namespace BraneVex
             {
                 if (IsImageFile(file))
                 {
-                    ListView1.Items.Add(new string[] { Path.GetFileNameWithoutExtension(file), file, Conversions.ToString(0), "" });
+                    ListView1.Items.Add(new string[] { Path.GetFileNameWithoutExtension(file), file, "0", "" });
                     // Lets the list and title repaint after each added file.
                     Application.DoEvents();
                     // Scrolls so the newest item is visible. The list is non-empty here, so Count
                     // - 1 is at least 0.
                     ListView1.TopIndex = checked(ListView1.Items.Count - 1);
-                    Text = Module1.Mtitle2 + Str(1810) + ListView1.Items.Count.ToString() + Str(1832) + Path.GetFileNameWithoutExtension(file.ToString());
+                    Text = Module1.Mtitle2 + Str(1810) + ListView1.Items.Count.ToString() + Str(1832) + Path.GetFileNameWithoutExtension(file);
                 }
             }
 
@@ -648,15 +648,15 @@ namespace BraneVex
             {
                 if (IsImageFile(file))
                 {
-                    ListView1.Items.Add(new string[] { Path.GetFileNameWithoutExtension(file), file, Conversions.ToString(0), "" });
+                    ListView1.Items.Add(new string[] { Path.GetFileNameWithoutExtension(file), file, "0", "" });
                     Application.DoEvents();
                     ListView1.TopIndex = checked(ListView1.Items.Count - 1);
-                    Text = Module1.Mtitle2 + Str(1810) + ListView1.Items.Count.ToString() + Str(1832) + Path.GetFileNameWithoutExtension(file.ToString());
+                    Text = Module1.Mtitle2 + Str(1810) + ListView1.Items.Count.ToString() + Str(1832) + Path.GetFileNameWithoutExtension(file);
                 }
             }
 
             Text = Module1.Mtitle2 + Str(1810) + ListView1.Items.Count.ToString();
-            _remaining = Conversions.ToInteger(ListView1.Items.Count.ToString());
+            _remaining = ListView1.Items.Count;
             Button3.Enabled = true;
             SimpleButton2.Enabled = true;
             Button1.Enabled = true;
@@ -679,15 +679,15 @@ namespace BraneVex
             {
                 if (IsImageFile(file))
                 {
-                    ListView1.Items.Add(new string[] { Path.GetFileNameWithoutExtension(file), file, Conversions.ToString(0), "" });
+                    ListView1.Items.Add(new string[] { Path.GetFileNameWithoutExtension(file), file, "0", "" });
                     Application.DoEvents();
                     ListView1.TopIndex = checked(ListView1.Items.Count - 1);
-                    Text = Module1.Mtitle2 + Str(1810) + ListView1.Items.Count.ToString() + Str(1832) + Path.GetFileNameWithoutExtension(file.ToString());
+                    Text = Module1.Mtitle2 + Str(1810) + ListView1.Items.Count.ToString() + Str(1832) + Path.GetFileNameWithoutExtension(file);
                 }
             }
 
             Text = Module1.Mtitle2 + Str(1810) + ListView1.Items.Count.ToString();
-            _remaining = Conversions.ToInteger(ListView1.Items.Count.ToString());
+            _remaining = ListView1.Items.Count;
             Button3.Enabled = true;
             SimpleButton2.Enabled = true;
             Button1.Enabled = true;
@@ -797,7 +797,7 @@ namespace BraneVex
             int index = Conversions.ToInteger(state[1]);
             Message report = UpdateItemState;
             Invoke(report, 0, index, "");
-            if (state[2] == Conversions.ToString(1))
+            if (state[2] == "1")
             {
                 Invoke(report, 1, index, "");
                 return;
@@ -851,7 +851,7 @@ namespace BraneVex
             // designer for the element text (white, green, red, blue) stay readable.
             e.TemplatedItem.AppearanceItem.Normal.BackColor = Color.FromArgb(38, 38, 42);
             // The tag keeps the item's own array object, not a copy of its values.
-            e.TemplatedItem.Tag = RuntimeHelpers.GetObjectValue(e.DataItem);
+            e.TemplatedItem.Tag = e.DataItem;
             var tipArgs = new SuperToolTipSetupArgs();
             // The tooltip shows the full path, since the visible text has only the file name.
             tipArgs.Contents.Text = ((string[])e.DataItem)[1];
@@ -888,29 +888,25 @@ namespace BraneVex
             // Codes pick the templates in the order they were added: 0 → template 0, 1 → template
             // 1, 2 → template 2, 3 → template 3. Any other value leaves the list's default
             // template.
-            bool matches = Operators.ConditionalCompareObjectEqual(state, 0, false);
-            if (matches)
+            if (Operators.ConditionalCompareObjectEqual(state, 0, false))
             {
                 e.Template = e.Templates[0];
                 return;
             }
 
-            matches = Operators.ConditionalCompareObjectEqual(state, 1, false);
-            if (matches)
+            if (Operators.ConditionalCompareObjectEqual(state, 1, false))
             {
                 e.Template = e.Templates[1];
             }
             else
             {
-                matches = Operators.ConditionalCompareObjectEqual(state, 2, false);
-                if (matches)
+                if (Operators.ConditionalCompareObjectEqual(state, 2, false))
                 {
                     e.Template = e.Templates[2];
                 }
                 else
                 {
-                    matches = Operators.ConditionalCompareObjectEqual(state, 3, false);
-                    if (matches)
+                    if (Operators.ConditionalCompareObjectEqual(state, 3, false))
                     {
                         e.Template = e.Templates[3];
                     }

@@ -262,7 +262,7 @@ namespace BrireTo
 
 					if (! (string.IsNullOrWhiteSpace(UserSynStart_AttachInfo)))
 					{
-						request.UserInfo = UserSynStart_AttachInfo.ToString();
+						request.UserInfo = UserSynStart_AttachInfo;
 					}
 
 					try
