@@ -36,7 +36,6 @@ namespace BraneVex
         private string _errorLog;
         private IContainer components;
         [DebuggerNonUserCode()]
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             // base.Dispose sits in finally so it still runs if disposing the container throws.
@@ -58,7 +57,6 @@ namespace BraneVex
             return vJiGl01UUJfXfNWas3.DyyVDbaRvM1YfIq9il.KX0HrYNeb(id);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public Form1()
         {
             // The Load handler is attached before InitializeComponent, so it is in place before
@@ -74,7 +72,6 @@ namespace BraneVex
             AppearanceObject.DefaultFont = new Font(Str(1472), 9f);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         [DebuggerStepThrough()]
         private void InitializeComponent()
         {
@@ -464,7 +461,6 @@ namespace BraneVex
             PerformLayout();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdateItemState(int state, int index, string error)
         {
             bool finished = false;
@@ -540,12 +536,10 @@ namespace BraneVex
                             // Opens the file with whatever program the shell associates with it.
                             Process.Start(logPath);
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
                             // Any failure to create, write or open the log is dropped. The user
                             // gets no message.
-                            ProjectData.SetProjectError(ex);
-                            ProjectData.ClearProjectError();
                         }
                     }
                 }
@@ -555,7 +549,6 @@ namespace BraneVex
             Application.DoEvents();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Form1_Load(object sender, EventArgs e)
         {
             // The default save folder is under the desktop; the Save Folder button or direct
@@ -570,14 +563,11 @@ namespace BraneVex
                 Module1.MQTWeb = new Client(Module1.MQTWebToke, Module1.MQTWebVerion, this);
                 Module1.MQTWeb.AddProductCount();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ProjectData.SetProjectError(ex);
-                ProjectData.ClearProjectError();
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void AddFolderWithSubfolders_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog dialog = new FolderBrowserDialog();
@@ -603,7 +593,6 @@ namespace BraneVex
             Button1.Enabled = true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void AddFilesRecursive(string folder, string root)
         {
             // Depth first: a folder's own files come before any of its subfolders. Example:
@@ -628,7 +617,6 @@ namespace BraneVex
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void AddFiles_Click(object sender, EventArgs e)
         {
             OpenFileDialog dialog = new OpenFileDialog();
@@ -662,7 +650,6 @@ namespace BraneVex
             Button1.Enabled = true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void AddFolder_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog dialog = new FolderBrowserDialog();
@@ -693,7 +680,6 @@ namespace BraneVex
             Button1.Enabled = true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsImageFile(string path)
         {
             // Lower-cases the extension so matching ignores case. The four comparisons are binary
@@ -705,7 +691,6 @@ namespace BraneVex
                 || Operators.CompareString(extension, Str(1590), false) == 0;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void AddMenu_Click(object sender, EventArgs e)
         {
             // A y offset equal to the button's height opens the menu right under it. With the
@@ -713,14 +698,12 @@ namespace BraneVex
             ContextMenuStrip1.Show(Button3, 0, Button3.Size.Height);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Clear_Click(object sender, EventArgs e)
         {
             // Only the items are removed; _remaining and the error log keep their values.
             ListView1.Items.Clear();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void BrowseSaveFolder_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog dialog = new FolderBrowserDialog();
@@ -730,7 +713,6 @@ namespace BraneVex
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Start_Click(object sender, EventArgs e)
         {
             // Settings are copied into fields before any work is queued, so background work can
@@ -829,13 +811,11 @@ namespace BraneVex
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void About_Click(object sender, EventArgs e)
         {
             MyProject.Forms.about.ShowDialog();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ListView1_CustomizeItem(object sender, CustomizeTemplatedItemEventArgs e)
         {
             // The second element shows the name without extension. The error text is appended only
@@ -859,27 +839,22 @@ namespace BraneVex
             e.TemplatedItem.SuperTip.Setup(tipArgs);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SimpleButton4_Click(object sender, EventArgs e)
         {
             Interaction.MsgBox(Str(1944), MsgBoxStyle.OkOnly, Str(1950));
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SimpleButton1_Click(object sender, EventArgs e)
         {
             try
             {
                 Process.Start(Str(1152));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ProjectData.SetProjectError(ex);
-                ProjectData.ClearProjectError();
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ListView1_CustomItemTemplate(object sender, CustomItemTemplateEventArgs e)
         {
             // The state code is stored as a string but compared with integers here. Visual Basic
@@ -914,28 +889,24 @@ namespace BraneVex
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SimpleButton5_Click(object sender, EventArgs e)
         {
             try
             {
                 Process.Start(Str(1980));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ProjectData.SetProjectError(ex);
-                ProjectData.ClearProjectError();
             }
         }
 
         internal virtual ContextMenuStrip ContextMenuStrip1
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _ContextMenuStrip1;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 _ContextMenuStrip1 = value;
@@ -947,12 +918,11 @@ namespace BraneVex
         private System.Windows.Forms.ContextMenuStrip _ContextMenuStrip1;
         internal virtual ToolStripMenuItem 文件ToolStripMenuItem
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _文件ToolStripMenuItem;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 // Setter pattern used by every event-wired control property: the handler is
@@ -979,12 +949,11 @@ namespace BraneVex
         private System.Windows.Forms.ToolStripMenuItem _文件ToolStripMenuItem;
         internal virtual ToolStripMenuItem 文件夹ToolStripMenuItem
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _文件夹ToolStripMenuItem;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 EventHandler handler = AddFolder_Click;
@@ -1008,12 +977,11 @@ namespace BraneVex
         private System.Windows.Forms.ToolStripMenuItem _文件夹ToolStripMenuItem;
         internal virtual ToolStripMenuItem 文件夹包含所有子文件夹ToolStripMenuItem
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _文件夹包含所有子文件夹ToolStripMenuItem;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 EventHandler handler = AddFolderWithSubfolders_Click;
@@ -1037,12 +1005,11 @@ namespace BraneVex
         private System.Windows.Forms.ToolStripMenuItem _文件夹包含所有子文件夹ToolStripMenuItem;
         internal virtual FormAssistant FormAssistant1
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _FormAssistant1;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 _FormAssistant1 = value;
@@ -1054,12 +1021,11 @@ namespace BraneVex
         private DevExpress.XtraBars.FormAssistant _FormAssistant1;
         internal virtual SimpleButton Button3
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _Button3;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 EventHandler handler = AddMenu_Click;
@@ -1083,12 +1049,11 @@ namespace BraneVex
         private DevExpress.XtraEditors.SimpleButton _Button3;
         internal virtual SimpleButton SimpleButton2
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _SimpleButton2;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 EventHandler handler = Clear_Click;
@@ -1112,12 +1077,11 @@ namespace BraneVex
         private DevExpress.XtraEditors.SimpleButton _SimpleButton2;
         internal virtual SimpleButton SimpleButton3
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _SimpleButton3;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 EventHandler handler = BrowseSaveFolder_Click;
@@ -1141,12 +1105,11 @@ namespace BraneVex
         private DevExpress.XtraEditors.SimpleButton _SimpleButton3;
         internal virtual SimpleButton Button1
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _Button1;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 EventHandler handler = Start_Click;
@@ -1170,12 +1133,11 @@ namespace BraneVex
         private DevExpress.XtraEditors.SimpleButton _Button1;
         internal virtual SpinEdit TextBox1_left
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _TextBox1_left;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 _TextBox1_left = value;
@@ -1187,12 +1149,11 @@ namespace BraneVex
         private DevExpress.XtraEditors.SpinEdit _TextBox1_left;
         internal virtual SpinEdit TextBox_Right
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _TextBox_Right;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 _TextBox_Right = value;
@@ -1204,12 +1165,11 @@ namespace BraneVex
         private DevExpress.XtraEditors.SpinEdit _TextBox_Right;
         internal virtual SpinEdit TextBox_Top
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _TextBox_Top;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 _TextBox_Top = value;
@@ -1221,12 +1181,11 @@ namespace BraneVex
         private DevExpress.XtraEditors.SpinEdit _TextBox_Top;
         internal virtual SpinEdit TextBox_Buttom
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _TextBox_Buttom;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 _TextBox_Buttom = value;
@@ -1238,12 +1197,11 @@ namespace BraneVex
         private DevExpress.XtraEditors.SpinEdit _TextBox_Buttom;
         internal virtual LabelControl LabelControl1
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _LabelControl1;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 _LabelControl1 = value;
@@ -1255,12 +1213,11 @@ namespace BraneVex
         private DevExpress.XtraEditors.LabelControl _LabelControl1;
         internal virtual LabelControl LabelControl2
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _LabelControl2;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 _LabelControl2 = value;
@@ -1272,12 +1229,11 @@ namespace BraneVex
         private DevExpress.XtraEditors.LabelControl _LabelControl2;
         internal virtual LabelControl LabelControl3
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _LabelControl3;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 _LabelControl3 = value;
@@ -1289,12 +1245,11 @@ namespace BraneVex
         private DevExpress.XtraEditors.LabelControl _LabelControl3;
         internal virtual LabelControl LabelControl4
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _LabelControl4;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 _LabelControl4 = value;
@@ -1306,12 +1261,11 @@ namespace BraneVex
         private DevExpress.XtraEditors.LabelControl _LabelControl4;
         internal virtual LabelControl LabelControl5
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _LabelControl5;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 _LabelControl5 = value;
@@ -1323,12 +1277,11 @@ namespace BraneVex
         private DevExpress.XtraEditors.LabelControl _LabelControl5;
         internal virtual TextEdit TextBox1_Save
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _TextBox1_Save;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 _TextBox1_Save = value;
@@ -1340,12 +1293,11 @@ namespace BraneVex
         private DevExpress.XtraEditors.TextEdit _TextBox1_Save;
         internal virtual SimpleButton SimpleButton1
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _SimpleButton1;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 EventHandler handler = SimpleButton1_Click;
@@ -1369,12 +1321,11 @@ namespace BraneVex
         private DevExpress.XtraEditors.SimpleButton _SimpleButton1;
         internal virtual SimpleButton SimpleButton4
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _SimpleButton4;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 EventHandler handler = SimpleButton4_Click;
@@ -1398,12 +1349,11 @@ namespace BraneVex
         private DevExpress.XtraEditors.SimpleButton _SimpleButton4;
         internal virtual SimpleButton SimpleButton5
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _SimpleButton5;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 EventHandler handler = SimpleButton5_Click;
@@ -1427,12 +1377,11 @@ namespace BraneVex
         private DevExpress.XtraEditors.SimpleButton _SimpleButton5;
         internal virtual SimpleButton SimpleButton6
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _SimpleButton6;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 EventHandler handler = About_Click;
@@ -1456,12 +1405,11 @@ namespace BraneVex
         private DevExpress.XtraEditors.SimpleButton _SimpleButton6;
         internal virtual ListBoxControl ListView1
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _ListView1;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 // Both list handlers move together. Without CustomItemTemplate every item keeps
@@ -1490,12 +1438,11 @@ namespace BraneVex
         private DevExpress.XtraEditors.ListBoxControl _ListView1;
         internal virtual CheckEdit CheckEdit1
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _CheckEdit1;
             }
-            [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.Synchronized)]
+            [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
                 _CheckEdit1 = value;

@@ -141,31 +141,31 @@ namespace BraneVex
 		{
 			get { return _LabelControl1; }
 			// Synchronized makes this setter lock on the form instance.
-			[MethodImpl(MethodImplOptions.Synchronized | MethodImplOptions.NoInlining)]
+			[MethodImpl(MethodImplOptions.Synchronized)]
 			set { _LabelControl1 = value; }
 		}
 		internal virtual DevExpress.XtraEditors.HyperLinkEdit HyperLinkEdit2
 		{
 			get { return _HyperLinkEdit2; }
-			[MethodImpl(MethodImplOptions.Synchronized | MethodImplOptions.NoInlining)]
+			[MethodImpl(MethodImplOptions.Synchronized)]
 			set { _HyperLinkEdit2 = value; }
 		}
 		internal virtual DevExpress.XtraEditors.LabelControl LabelControl2
 		{
 			get { return _LabelControl2; }
-			[MethodImpl(MethodImplOptions.Synchronized | MethodImplOptions.NoInlining)]
+			[MethodImpl(MethodImplOptions.Synchronized)]
 			set { _LabelControl2 = value; }
 		}
 		internal virtual DevExpress.XtraEditors.LabelControl LabelControl3
 		{
 			get { return _LabelControl3; }
-			[MethodImpl(MethodImplOptions.Synchronized | MethodImplOptions.NoInlining)]
+			[MethodImpl(MethodImplOptions.Synchronized)]
 			set { _LabelControl3 = value; }
 		}
 		internal virtual DevExpress.XtraEditors.LabelControl LabelControl4
 		{
 			get { return _LabelControl4; }
-			[MethodImpl(MethodImplOptions.Synchronized | MethodImplOptions.NoInlining)]
+			[MethodImpl(MethodImplOptions.Synchronized)]
 			set { _LabelControl4 = value; }
 		}
 
